@@ -1,0 +1,7 @@
+using UnityEngine;
+namespace LanleBex
+{
+    public class SelectableButton : MonoBehaviour
+    {
+    }
+}
