@@ -97,8 +97,7 @@ public class punchingBagCheck : MonoBehaviour
     }
     public void pb3()
     {
-        // Only exactly 100, the value pb2 sets, matches here.
-        if (pbags.Equals(3) && health.Equals(100))
+        if (pbags.Equals(3) && pbag3health <= 10)
         {
             emptygb3 = healthpbag3;
             pbg3 = false;
