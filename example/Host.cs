@@ -23,6 +23,9 @@ public static class Host
             Frame.Step(FrameSeconds);
     }
 
+    // The component of that type on the active object named.
+    public static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
+
     // The object named touches a trigger of that tag: OnTriggerEnter, as the physics would send it.
     public static void Touch(string name, string tag)
     {

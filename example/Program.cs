@@ -7,6 +7,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
+using static Host;
 
 var last = new Dictionary<string, string>();
 Host.Register();
@@ -94,8 +95,6 @@ Find<gameController>("gameController").mainmenu();
 Run(0.1f, "main menu");
 Find<gameController>("gameController").exit();
 Show("exit");
-
-static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
 
 void Run(float seconds, string what)
 {

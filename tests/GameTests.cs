@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using Xunit;
+using static Host;
 
 // The engine's state is static, as Unity's is: the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -22,8 +23,6 @@ public class GameTests
         SceneManager.LoadScene("level01");
         Host.Run(0.1f);
     }
-
-    static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
 
     [Fact]
     public void J01_TheSceneOpensFrozenUntilTheObjectiveIsOk()
