@@ -110,13 +110,12 @@ public static class Host
         bags.pbag2 = Obj("pbag2");
         bags.pbag3 = Obj("pbag3");
         bags.pbag1health = bags.pbag2health = bags.pbag3health = 100;
-        bags.health = 300;
         bags.item = Obj("item");
         bags.wall1 = Obj("wall1");
         bags.wall2 = Obj("wall2");
         var bag = Obj("singlebag").AddComponent<singlePunchingBag>();
         bag.pbag1 = Obj("bag");
-        bag.pbag1health = bag.health = 100;
+        bag.pbag1health = 100;
         bag.item = Obj("singleitem");
 
         Obj("zombietrigger").AddComponent<MyTriger>().Zombies = Obj("zombies", false);

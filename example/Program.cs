@@ -33,14 +33,14 @@ while (prisoner.transform.position != d.box1.transform.position)
 Show("the prisoner walked to the box");
 Host.Touch("prisoner", "Box");
 Show("Box");
-for (var n = 0; n < 5; n++)
+for (var n = 0; n < 4; n++)
 {
     d.next();
     Show("next");
 }
 Host.Touch("prisoner", "Box2");
 Show("Box2");
-for (var n = 0; n < 24; n++)
+for (var n = 0; n < 23; n++)
 {
     d.next();
     Show("next");

@@ -23,7 +23,7 @@ public class dialogue : MonoBehaviour
     public GameObject ui;
     int i;
     /// <summary>
-    /// Filled in Start; next() shows indices 0 to 26 and stops advancing at 27.
+    /// Filled in Start; the triggers show 0 and 4, next() the rest to 26, and it stops advancing at 27.
     /// </summary>
     public string[] scenedialogue = new string[28];
     public GameObject image1;
@@ -112,6 +112,7 @@ public class dialogue : MonoBehaviour
     public void nstart()
     {
         textbox.text = scenedialogue[0];
+        i = 1;
     }
     /// <summary>
     /// Tags are case-sensitive; "Box" here is a different tag from the lowercase "box" handled by
@@ -132,6 +133,7 @@ public class dialogue : MonoBehaviour
         else if (other.tag.Equals("Box2"))
         {
             textbox.text = scenedialogue[4];
+            i = 5;
             uitext.SetActive(true);
             image2.SetActive(true);
             box2.SetActive(false);

@@ -21,7 +21,7 @@ public class punchingBagCheck : MonoBehaviour
     public bool pbg3 = false;
 
     public int pbags = 1;
-    public float health;
+    public float health = 300;
     public bool pbg1 = true;
     public GameObject emptygb1;
     public GameObject emptygb2;

@@ -10,7 +10,7 @@ public class singlePunchingBag : MonoBehaviour
     public float pbag1health;
     public int pbags = 1;
 
-    public float health;
+    public float health = 100;
     public bool pbg1 = true;
     public GameObject emptygb1;
     public GameObject item;

@@ -125,7 +125,7 @@ public class GameTests
         Assert.True(d.uitext.activeSelf && d.image1.activeSelf);
         Assert.False(d.box1.activeSelf);
         Assert.Equal(d.scenedialogue[0], d.textbox.text);
-        for (var i = 0; i <= 3; i++)
+        for (var i = 1; i <= 3; i++)
         {
             d.next();
             Assert.Equal(d.scenedialogue[i], d.textbox.text);
@@ -141,13 +141,13 @@ public class GameTests
     {
         var d = Find<dialogue>("prisoner");
         Host.Touch("prisoner", "Box");
-        for (var i = 0; i <= 4; i++)
+        for (var i = 1; i <= 4; i++)
             d.next();
         Host.Touch("prisoner", "Box2");
         Assert.True(d.uitext.activeSelf && d.image2.activeSelf);
         Assert.False(d.box2.activeSelf);
         Assert.Equal(d.scenedialogue[4], d.textbox.text);
-        for (var i = 4; i <= 26; i++)
+        for (var i = 5; i <= 26; i++)
         {
             d.next();
             Assert.Equal(d.scenedialogue[i], d.textbox.text);
