@@ -25,7 +25,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J01_TheSceneOpensFrozenUntilTheObjectiveIsOk()
+    public void TheSceneOpensFrozenUntilTheObjectiveIsOk()
     {
         AudioListener.pause = true;
         SceneManager.LoadScene("level01");
@@ -42,7 +42,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J02_PauseHidesEnemiesAndHudAndResumeUndoesIt()
+    public void PauseHidesEnemiesAndHudAndResumeUndoesIt()
     {
         var gc = Find<gameController>("gameController");
         gc.ok();
@@ -57,7 +57,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J03_ButtonsLoadTheirScenes()
+    public void ButtonsLoadTheirScenes()
     {
         void Loads(string button, string scene, bool loadingShown = true)
         {
@@ -82,7 +82,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J04_StoreLinksOpenAndExitQuits()
+    public void StoreLinksOpenAndExitQuits()
     {
         var gc = Find<gameController>("gameController");
         gc.rate();
@@ -94,7 +94,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J05_WinningALevelUnlocksTheNextButtonOnly()
+    public void WinningALevelUnlocksTheNextButtonOnly()
     {
         SceneManager.LoadScene("LevelSelect");
         Host.Run(0.1f);
@@ -108,7 +108,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J05_AKeyStoredInAnEarlierRunUnlocksOnStart()
+    public void AKeyStoredInAnEarlierRunUnlocksOnStart()
     {
         PlayerPrefs.SetInt("level9", 1);
         SceneManager.LoadScene("LevelSelect");
@@ -117,7 +117,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J06_BoxStopsThePrisonerAndTheFirstSceneOpensTheDoor()
+    public void BoxStopsThePrisonerAndTheFirstSceneOpensTheDoor()
     {
         var d = Find<dialogue>("prisoner");
         Host.Touch("prisoner", "Box");
@@ -137,7 +137,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J07_Box2PlaysTheSecondSceneAndShowsThePin()
+    public void Box2PlaysTheSecondSceneAndShowsThePin()
     {
         var d = Find<dialogue>("prisoner");
         Host.Touch("prisoner", "Box");
@@ -162,7 +162,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J08_LowercaseBoxUsesTheDialoguesObjects()
+    public void LowercaseBoxUsesTheDialoguesObjects()
     {
         var d = Find<dialogue>("prisoner");
         Host.Touch("prisoner", "box");
@@ -172,7 +172,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J09_PlayerDetectWakesTheZombiesOnce()
+    public void PlayerDetectWakesTheZombiesOnce()
     {
         var trigger = Find<MyTriger>("zombietrigger");
         Host.Touch("zombietrigger", "PLAYERDETECT");
@@ -199,7 +199,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J10_ADeadZombieIsRemovedAfterFiveSeconds()
+    public void ADeadZombieIsRemovedAfterFiveSeconds()
     {
         Find<gameController>("gameController").ok();
         var zombie = GameObject.Find("zombie");
@@ -213,7 +213,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J10_AZombieReadAtZeroFromTheStartIsNotDead()
+    public void AZombieReadAtZeroFromTheStartIsNotDead()
     {
         SceneManager.LoadScene("level01");
         var zombie = GameObject.Find("zombie");
@@ -225,7 +225,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J11_EachTagTurnsThePlayerToItsSlot()
+    public void EachTagTurnsThePlayerToItsSlot()
     {
         var look = Find<playerlooktowardenemy>("player");
         var second = new GameObject("second enemy");
@@ -239,7 +239,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J12_ThreeBagsAreBeatenInOrder()
+    public void ThreeBagsAreBeatenInOrder()
     {
         var bags = Find<punchingBagCheck>("punchingbags");
         bags.pbag1health = 11;
@@ -261,7 +261,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J13_BeatingTheSingleBagShowsTheItem()
+    public void BeatingTheSingleBagShowsTheItem()
     {
         var bag = Find<singlePunchingBag>("singlebag");
         Assert.False(bag.item.activeSelf);
@@ -271,7 +271,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J14_LevelClearFreezesBehindTheClearedScreen()
+    public void LevelClearFreezesBehindTheClearedScreen()
     {
         var gc = Find<gameController>("gameController");
         gc.ok();
@@ -285,7 +285,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J15_TheTimerCountsDownThenFailsTheLevel()
+    public void TheTimerCountsDownThenFailsTheLevel()
     {
         Assert.Equal("YOUR_GAME_ID", Advertisement.gameId);
         var t = Find<timer>("timer");
@@ -306,7 +306,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J15_AStoppedTimerStandsStill()
+    public void AStoppedTimerStandsStill()
     {
         Find<gameController>("gameController").ok();
         Host.Run(1);
@@ -314,7 +314,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J16_InterstitialsAreAskedById()
+    public void InterstitialsAreAskedById()
     {
         Assert.Equal(new[] { 2 }, ConsoliAds.Instance.interstitials);
         Find<testads>("testads").unityshow(3);
